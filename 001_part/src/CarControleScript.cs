@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CarControleScript : MonoBehaviour {
+
+	public bool braked;
+}

@@ -1,0 +1,123 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// One class, so the tests run one at a time over the scripts' static state.
+public class JobTests
+{
+	readonly StringWriter output = new StringWriter();
+
+	public JobTests()
+	{
+		PlayerPrefs.DeleteAll();
+		Menu_GUI.isAboutPress = false;
+		Application.quit = false;
+		Console.SetOut(output);
+	}
+
+	[Fact]
+	public void BestTimeShowsStoredSecondsAsHoursMinutesSeconds()
+	{
+		PlayerPrefs.SetInt("time", 10 * 3600 + 9 * 60 + 10);
+		Game.Build(RuntimePlatform.Android);
+		Assert.Equal("10:09:10", Game.menu.bestTime.text);
+	}
+
+	[Fact]
+	public void PlayShowsAnAdAndLoadsLevelOne()
+	{
+		Game.Build(RuntimePlatform.Android);
+		Game.Play("touch 50 25");
+		Assert.Equal("showAdMobAd: no ad shown (stand-in)\nLoadLevel 1\n", output.ToString().Replace("\r", ""));
+	}
+
+	[Fact]
+	public void SettingsIgnoreMenuPressesUntilBack()
+	{
+		Game.Build(RuntimePlatform.Android);
+		Game.Play("touch 150 25");
+		Assert.True(Menu_GUI.isAboutPress);
+		Assert.Contains("showAdMobAd", output.ToString());
+		Game.Play("touch 50 25");
+		Assert.DoesNotContain("LoadLevel", output.ToString());
+		Game.Play("touch 50 125");
+		Assert.False(Menu_GUI.isAboutPress);
+		Game.Play("touch 50 25");
+		Assert.Contains("LoadLevel 1", output.ToString());
+	}
+
+	[Fact]
+	public void RateAndMoreOpenTheirPages()
+	{
+		Game.Build(RuntimePlatform.Android);
+		Game.Play("touch 250 25");
+		Assert.Contains("OpenURL https://play.google.com/store/apps/details?id=", output.ToString());
+		Game.Play("touch 350 25");
+		Assert.Contains("OpenURL https://play.google.com/store/apps/dev?id=", output.ToString());
+	}
+
+	[Fact]
+	public void SaveValueWritesBackTheSensitivityReadAtStart()
+	{
+		Game.Build(RuntimePlatform.Android);
+		Game.Play("save");
+		Assert.Equal(50, PlayerPrefs.GetInt("sonsitivity", 0));
+		PlayerPrefs.SetInt("sonsitivity", 7);
+		Game.Build(RuntimePlatform.Android);
+		PlayerPrefs.SetInt("sonsitivity", 0);
+		Game.Play("save");
+		Assert.Equal(7, PlayerPrefs.GetInt("sonsitivity", 0));
+	}
+
+	[Fact]
+	public void SoundFlipsSoundOnSwapsTheImageAndSaves()
+	{
+		Game.Build(RuntimePlatform.Android);
+		var sound = Game.sound;
+		Assert.Same(sound.buttonTex[1], sound.guiTexture.texture);
+		Game.Play("touch 450 25");
+		Assert.Equal("True", PlayerPrefs.GetString("SoundOn"));
+		Assert.Same(sound.buttonTex[0], sound.guiTexture.texture);
+		Assert.Contains("SoundOn=True", File.ReadAllText("PlayerPrefs.txt"));
+		Game.Play("touch 450 25");
+		Assert.Equal("False", PlayerPrefs.GetString("SoundOn"));
+		Assert.Same(sound.buttonTex[1], sound.guiTexture.texture);
+		Assert.Contains("SoundOn=False", File.ReadAllText("PlayerPrefs.txt"));
+	}
+
+	[Fact]
+	public void EscapeQuits()
+	{
+		Game.Build(RuntimePlatform.Android);
+		Game.Play("key Escape");
+		Assert.True(Application.quit);
+	}
+
+	[Fact]
+	public void BrakeButtonAndHeldYBrakeTheCarOnTheRoot()
+	{
+		Game.Build(RuntimePlatform.Android);
+		Assert.False(Game.car.braked);
+		Game.Play("touch 150 125");
+		Assert.True(Game.car.braked);
+		Game.Build(RuntimePlatform.Android);
+		Game.Play("key Y");
+		Assert.True(Game.car.braked);
+	}
+
+	[Fact]
+	public void EditorMouseClickOnPlayLoadsLevelOne()
+	{
+		Game.Build(RuntimePlatform.WindowsEditor);
+		Game.Play("click 50 25");
+		Assert.Contains("LoadLevel 1", output.ToString());
+	}
+
+	[Fact]
+	public void WheelTypeCastKeepsItsRole()
+	{
+		foreach (wheelType type in Enum.GetValues<wheelType>())
+			Assert.Equal(type.ToString(), ((wheelTypes)type).ToString());
+	}
+}

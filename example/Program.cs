@@ -23,7 +23,7 @@ public static class Game
 	}
 
 	// Each button is 100x50 in a row from (0,0); Back lies at (0,100) and Brake at (100,100).
-	public static void Build(RuntimePlatform platform)
+	public static void Build(RuntimePlatform platform = RuntimePlatform.Android)
 	{
 		Application.platform = platform;
 		Engine.objects.Clear();

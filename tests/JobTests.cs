@@ -20,14 +20,14 @@ public class JobTests
 	public void BestTimeShowsStoredSecondsAsHoursMinutesSeconds()
 	{
 		PlayerPrefs.SetInt("time", 10 * 3600 + 9 * 60 + 10);
-		Game.Build(RuntimePlatform.Android);
+		Game.Build();
 		Assert.Equal("10:09:10", Game.menu.bestTime.text);
 	}
 
 	[Fact]
 	public void PlayShowsAnAdAndLoadsLevelOne()
 	{
-		Game.Build(RuntimePlatform.Android);
+		Game.Build();
 		Game.Play("touch 50 25");
 		Assert.Equal("showAdMobAd: no ad shown (stand-in)\nLoadLevel 1\n", output.ToString().Replace("\r", ""));
 	}
@@ -35,7 +35,7 @@ public class JobTests
 	[Fact]
 	public void SettingsIgnoreMenuPressesUntilBack()
 	{
-		Game.Build(RuntimePlatform.Android);
+		Game.Build();
 		Game.Play("touch 150 25");
 		Assert.True(Menu_GUI.isAboutPress);
 		Assert.Contains("showAdMobAd", output.ToString());
@@ -50,7 +50,7 @@ public class JobTests
 	[Fact]
 	public void RateAndMoreOpenTheirPages()
 	{
-		Game.Build(RuntimePlatform.Android);
+		Game.Build();
 		Game.Play("touch 250 25");
 		Assert.Contains("OpenURL https://play.google.com/store/apps/details?id=", output.ToString());
 		Game.Play("touch 350 25");
@@ -60,11 +60,11 @@ public class JobTests
 	[Fact]
 	public void SaveValueWritesBackTheSensitivityReadAtStart()
 	{
-		Game.Build(RuntimePlatform.Android);
+		Game.Build();
 		Game.Play("save");
 		Assert.Equal(50, PlayerPrefs.GetInt("sonsitivity", 0));
 		PlayerPrefs.SetInt("sonsitivity", 7);
-		Game.Build(RuntimePlatform.Android);
+		Game.Build();
 		PlayerPrefs.SetInt("sonsitivity", 0);
 		Game.Play("save");
 		Assert.Equal(7, PlayerPrefs.GetInt("sonsitivity", 0));
@@ -73,7 +73,7 @@ public class JobTests
 	[Fact]
 	public void SoundFlipsSoundOnSwapsTheImageAndSaves()
 	{
-		Game.Build(RuntimePlatform.Android);
+		Game.Build();
 		var sound = Game.sound;
 		Assert.Same(sound.buttonTex[1], sound.guiTexture.texture);
 		Game.Play("touch 450 25");
@@ -87,9 +87,24 @@ public class JobTests
 	}
 
 	[Fact]
+	public void ClickSoundPlaysOnlyWhileSoundIsOn()
+	{
+		PlayerPrefs.SetString("SoundOn", "True");
+		Game.Build();
+		Game.Play("touch 50 25");
+		Assert.Contains("PlayOneShot click", output.ToString());
+		output.GetStringBuilder().Clear();
+		Game.Play("touch 450 25");
+		Assert.Contains("PlayOneShot click", output.ToString());
+		output.GetStringBuilder().Clear();
+		Game.Play("touch 50 25");
+		Assert.DoesNotContain("PlayOneShot", output.ToString());
+	}
+
+	[Fact]
 	public void EscapeQuits()
 	{
-		Game.Build(RuntimePlatform.Android);
+		Game.Build();
 		Game.Play("key Escape");
 		Assert.True(Application.quit);
 	}
@@ -97,11 +112,11 @@ public class JobTests
 	[Fact]
 	public void BrakeButtonAndHeldYBrakeTheCarOnTheRoot()
 	{
-		Game.Build(RuntimePlatform.Android);
+		Game.Build();
 		Assert.False(Game.car.braked);
 		Game.Play("touch 150 125");
 		Assert.True(Game.car.braked);
-		Game.Build(RuntimePlatform.Android);
+		Game.Build();
 		Game.Play("key Y");
 		Assert.True(Game.car.braked);
 	}

@@ -119,7 +119,7 @@ public class ButtonTouch : MonoBehaviour {
 	}
 	
 	void playSound(AudioClip clip){
-		if(soundState == "NORMAL"){
+		if(PlayerPrefs.GetString("SoundOn")=="True"){
 		    GetComponent<AudioSource>().PlayOneShot(clip);
 		}
 	}

@@ -101,7 +101,7 @@ public class Sound_Btn_Script : MonoBehaviour {
 	
 	void playSound(AudioClip clip){
 		
-		if(soundState == "NORMAL"){
+		if(PlayerPrefs.GetString("SoundOn")=="True"){
 		    GetComponent<AudioSource>().PlayOneShot(clip);
 		}
 		

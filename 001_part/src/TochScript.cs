@@ -12,19 +12,19 @@ public class TochScript : MonoBehaviour{
 	/// Both lookups go through the root object of the hierarchy, so the car scripts must sit on the
 	/// topmost object, and the carScript set in the Inspector is replaced here.
 	/// </summary>
-	public override void Start () {
+	public void Start () {
 		carScript = (CarControleScript) transform.root.gameObject.GetComponent("CarControleScript");
 		nitro = (CarControleNitro) transform.root.gameObject.GetComponent("CarControleNitro");
 	}
-	public override void Update () {
+	public void Update () {
 		// Holding Y sets braked on every frame, and nothing in this class sets it back to false.
 		if (Input.GetKey (KeyCode.Y)) carScript.braked = true;
 	}
-	public override void OnGUI () { //выводим кнопки.
+	public void OnGUI () { //выводим кнопки.
         // GUI.Button returns true only for the frame of the click, so one press brakes once.
         if (GUI.Button (buttonBrake, "Brake")) carScript.braked = true;
 	}
-    public override void Main()
+    public void Main()
     {
     }
 }

@@ -10,7 +10,7 @@ public class ButtonTouch : MonoBehaviour {
 	
 	private int control;
 	
-	private static int sValue=0;
+	private static int sensitivity=0;
 	public UILabel bestTime;
 	private int sec;
 	private int min;
@@ -18,14 +18,14 @@ public class ButtonTouch : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {	
-		// sValue is static, so the value loaded here is shared by every ButtonTouch and written
+		// sensitivity is static, so the value loaded here is shared by every ButtonTouch and written
 		// back by saveValue.
-		sValue= PlayerPrefs.GetInt ("sonsitivity",50);
+		sensitivity= PlayerPrefs.GetInt ("sonsitivity",50);
 		int time = PlayerPrefs.GetInt("time",0);
 		// The stored best time is in whole seconds; 3725 gives hour 1, min 2, sec 5, shown as
 		// 01:02:05.
 		setTime(time);
-		bestTime.text=setTimeFormate(hour)+":"+setTimeFormate(min)+":"+setTimeFormate(sec);
+		bestTime.text=formatTimePart(hour)+":"+formatTimePart(min)+":"+formatTimePart(sec);
 	}
 	
 	
@@ -101,7 +101,7 @@ public class ButtonTouch : MonoBehaviour {
 	/// <summary>
 	/// Pads values below 10 to two digits; hours above 99 print in full.
 	/// </summary>
-	string setTimeFormate(float time){
+	string formatTimePart(float time){
 		if(time >9 ){
 			return string.Empty+time;
 		}else{
@@ -136,7 +136,7 @@ public class ButtonTouch : MonoBehaviour {
 	}
 	
 	public void saveValue(){
-		PlayerPrefs.SetInt("sonsitivity",sValue);
+		PlayerPrefs.SetInt("sonsitivity",sensitivity);
 	}
 	
 	public void  moreGames(){

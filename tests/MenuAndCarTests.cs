@@ -4,11 +4,11 @@ using UnityEngine;
 using Xunit;
 
 // One class, so the tests run one at a time over the scripts' static state.
-public class JobTests
+public class MenuAndCarTests
 {
 	readonly StringWriter output = new StringWriter();
 
-	public JobTests()
+	public MenuAndCarTests()
 	{
 		PlayerPrefs.DeleteAll();
 		Menu_GUI.isAboutPress = false;
